@@ -1,4 +1,5 @@
 using System;
+using CALRAVIO_IVI_CSHARP;
 
 /// <summary>
 /// Static facade over ANVNAPINVOKE. Every field is static readonly and is filled by calling a
