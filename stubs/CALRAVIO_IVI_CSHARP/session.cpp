@@ -308,7 +308,7 @@ static void read(Session& s, Channel* ch, Measurement* m, int id, Value& v) {
   }
 }
 
-static bool inRange(const Session& s, double v, double low, double high) {
+bool inRange(const Session& s, double v, double low, double high) {
   return !s.rangeCheck || low > high || (v >= low && v <= high);
 }
 

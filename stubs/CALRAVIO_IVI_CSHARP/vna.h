@@ -385,6 +385,8 @@ bool validPort(long long p);
 void writeText(char* buf, int size, const std::string& text);
 
 // Stimulus, timing and sweeps.
+bool inRange(const Session& s, double v, double low, double high);  // always true with RangeCheck off
+int setStartStop(Session& s, Channel& ch, double start, double stop);  // checked against 10 MHz..20 GHz
 void stimulus(const Channel& ch, std::vector<double>& x, std::vector<double>& f);
 int stimulusCount(const Channel& ch);
 double sweepMicroseconds(const Channel& ch);  // points x microseconds per point
