@@ -24,6 +24,15 @@ public static class Program {
     CALRAVIO.GetAttributeViInt32(vi, "CH1", (uint)CALRAVIO.ATTR_CHANNEL_POINTS, out int points);
     Console.WriteLine("CH1: " + start + " Hz to " + stop + " Hz, " + points + " points");
 
+    // Measure S21 on CH1, sweep once, and print three of its points in dB.
+    CALRAVIO.ChannelMeasurementSetSParameter(vi, "CH1:MEAS1", 2, 1);
+    CALRAVIO.ChannelTriggerSweep(vi, "CH1", 5000);
+    double[] x = new double[points];
+    float[] db = new float[points];
+    CALRAVIO.ChannelMeasurementFetchX(vi, "CH1:MEAS1", x.Length, x, out int n);
+    CALRAVIO.ChannelMeasurementFetchFormatted(vi, "CH1:MEAS1", db.Length, db, out n);
+    for (int i = 0; i < n; i += n / 2) Console.WriteLine("S21 at " + x[i] + " Hz: " + db[i] + " dB");
+
     int failed = CALRAVIO.SetAttributeViInt32(vi, "CH1", (uint)CALRAVIO.ATTR_CHANNEL_POINTS, 1);
     CALRAVIO.error_message(vi, failed, out string message, 256);
     Console.WriteLine("Setting 1 point: " + failed + " (" + message + ")");

@@ -204,7 +204,7 @@ struct AttrDef {
   double low, high;  // the range checked while RangeCheck is on (low > high: no range)
 };
 
-constexpr double FMIN = 10e6, FMAX = 20e9, NONE = 1, NO = 0;
+constexpr double NONE = 1, NO = 0;
 
 static const AttrDef attributes[] = {
   {ATTR_SPECIFIC_DRIVER_DESCRIPTION, STRING, SESSION_LEVEL, false, NONE, NO},

@@ -304,6 +304,7 @@ constexpr int INT32_DRIVER_CLASS_SPEC_MINOR_VERSION = 0;
 constexpr int PORTS = 4;
 constexpr int CHANNELS = 16;
 constexpr int MAX_MEASUREMENTS = 16;
+constexpr double FMIN = 10e6, FMAX = 20e9;  // the instrument's frequency range
 constexpr int TEXT_MAX = 1024;  // the calls that pass no length get 1024-element buffers from CALRAVIO
 
 // ---- The session model ----
