@@ -14,7 +14,7 @@ struct PairTerms {
 struct PortState {
   // SetPowerControlDielectric; the time-domain distance values read these two.
   unsigned dielectricType = VAL_RENDALOR_VNA_DIELECTRIC_AIR;
-  double dielectricValue = 1.0;  // the relative permittivity given with OTHER (kept, unused, with the others)
+  double dielectricValue = 1.0;  // the relative permittivity given with OTHER (stored with every type, read only for OTHER)
   bool holdRfOff = false, highFidelity = false;
   bool impedanceEnabled = false;
   short impedanceType = VAL_RENDALOR_VNA_IMPEDANCE_PORT;
