@@ -2,7 +2,6 @@
 // limits.h: the state that limits.cpp and timedomain.cpp keep, held by the session model in vna.h.
 #pragma once
 
-#include <algorithm>
 #include <vector>
 
 struct LimitSegment {
@@ -45,11 +44,3 @@ struct TimeDomainState {
   unsigned gateShape = VAL_RENDALOR_VNA_TIMEDOMAIN_GATESHAPE_NOMINAL;
   double gateShapeValue = 0;
 };
-
-// Copies at most cap values into buf (none without a buffer); returns the count written.
-template <typename T, typename U>
-int fillBuffer(const std::vector<T>& values, long long cap, U* buf) {
-  long long n = buf && cap > 0 ? std::min<long long>(cap, values.size()) : 0;
-  for (long long i = 0; i < n; i++) buf[i] = static_cast<U>(values[i]);
-  return static_cast<int>(n);
-}

@@ -343,21 +343,12 @@ API int CSharp_ChannelRecallState(unsigned vi, const char* sel, const char* name
 
 // ---- Data of the last sweep ----
 
-// Writes at most capacity values into buf and reports the count written.
-template <typename T>
-static int copyOut(const std::vector<double>& values, int capacity, T* buf, int* written) {
-  int n = std::max(0, std::min(capacity, static_cast<int>(values.size())));
-  if (n > 0 && !buf) return ERROR_NULL_POINTER;
-  for (int i = 0; i < n; i++) buf[i] = static_cast<T>(values[i]);
-  *written = n;
-  return SUCCESS;
-}
-
 API int CSharp_ChannelMeasurementFetchX(unsigned vi, const char* sel, int capacity, double* x, int* written) {
   SESSION(vi);
   MEASUREMENT(sel);
   prepareRead(*s, *ch);
-  return copyOut(ch->lastX, capacity, x, written);
+  *written = fillBuffer(ch->lastX, capacity, x);
+  return SUCCESS;
 }
 
 // Point by point: the first value, then the second of a two-value format.
@@ -372,7 +363,8 @@ API int CSharp_ChannelMeasurementFetchFormatted(unsigned vi, const char* sel, in
     values.push_back(first[i]);
     if (!second.empty()) values.push_back(second[i]);
   }
-  return copyOut(values, capacity, data, written);
+  *written = fillBuffer(values, capacity, data);
+  return SUCCESS;
 }
 
 API int CSharp_ChannelMeasurementFetchComplex(unsigned vi, const char* sel, int realCapacity, double* real,
@@ -385,6 +377,7 @@ API int CSharp_ChannelMeasurementFetchComplex(unsigned vi, const char* sel, int 
     re.push_back(v.real());
     im.push_back(v.imag());
   }
-  if (int e = copyOut(re, realCapacity, real, realWritten)) return e;
-  return copyOut(im, imagCapacity, imag, imagWritten);
+  *realWritten = fillBuffer(re, realCapacity, real);
+  *imagWritten = fillBuffer(im, imagCapacity, imag);
+  return SUCCESS;
 }

@@ -5,6 +5,7 @@
 // vna.h: the constants, the session model and the helpers every area file shares.
 #pragma once
 
+#include <algorithm>
 #include <array>
 #include <complex>
 #include <map>
@@ -384,6 +385,14 @@ bool validPort(long long p);
 
 // Writes text NUL-terminated into buf, never more than size bytes in all.
 void writeText(char* buf, int size, const std::string& text);
+
+// Copies at most cap values into buf (none without a buffer); returns the count written.
+template <typename T, typename U>
+int fillBuffer(const std::vector<T>& values, long long cap, U* buf) {
+  long long n = buf && cap > 0 ? std::min<long long>(cap, values.size()) : 0;
+  for (long long i = 0; i < n; i++) buf[i] = static_cast<U>(values[i]);
+  return static_cast<int>(n);
+}
 
 // Stimulus, timing and sweeps.
 bool inRange(const Session& s, double v, double low, double high);  // always true with RangeCheck off
