@@ -998,8 +998,15 @@ public class CALRAVIO {
     return ANVNAPINVOKE.SetHybridCalFile(Vi, RepCapIdentifier, fileNum, fileName);
   }
 
-  public static int GetHybridCalFile(uint Vi, string RepCapIdentifier, uint fileNum, int NameBufferSize, string fileName) {
-    return ANVNAPINVOKE.GetHybridCalFile(Vi, RepCapIdentifier, fileNum, NameBufferSize, fileName);
+  /// <summary>
+  /// The name comes back in fileName, read from a NameBufferSize-element buffer whose length also
+  /// goes to the driver, as for GetChannelName: NameBufferSize must be at least 1.
+  /// </summary>
+  public static int GetHybridCalFile(uint Vi, string RepCapIdentifier, uint fileNum, int NameBufferSize, out string fileName) {
+    sbyte[] sbyte_fileName = new sbyte[NameBufferSize];
+    int retVal = ANVNAPINVOKE.GetHybridCalFile(Vi, RepCapIdentifier, fileNum, NameBufferSize, sbyte_fileName);
+    sbyte_to_string(sbyte_fileName, out fileName);
+    return retVal;
   }
 
   public static int ClearHybridCalFile(uint Vi, string RepCapIdentifier) {

@@ -1620,11 +1620,11 @@ partial class ANVNAPINVOKE {
     public static extern int SetHybridCalFile(uint jarg1, string jarg2, uint jarg3, string jarg4);
 
     /// <summary>
-    /// The int before the last argument is a length, and the file name is expected back in the
-    /// string.
+    /// The int before the last argument is the buffer length, and the file name is written into the
+    /// sbyte[], zero-terminated within that length.
     /// </summary>
     [global::System.Runtime.InteropServices.DllImport("CALRAVIO_IVI_CSHARP", EntryPoint="CSharp_GetHybridCalFile")]
-    public static extern int GetHybridCalFile(uint jarg1, string jarg2, uint jarg3, int jarg4, string jarg5);
+    public static extern int GetHybridCalFile(uint jarg1, string jarg2, uint jarg3, int jarg4, sbyte[] jarg5);
 
     [global::System.Runtime.InteropServices.DllImport("CALRAVIO_IVI_CSHARP", EntryPoint="CSharp_ClearHybridCalFile")]
     public static extern int ClearHybridCalFile(uint jarg1, string jarg2);
