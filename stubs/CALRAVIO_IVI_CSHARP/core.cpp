@@ -125,10 +125,14 @@ int stimulusCount(const Channel& ch) {
   return n;
 }
 
-// Microseconds per point at an IF bandwidth: ceil(1e6 / bandwidth) + 2 per trace, times the
-// ports a corrected sweep measures while correction is on (the SweepSpeedTest rule).
+double uncorrectedMicroseconds(double ifBandwidth, double traces) {
+  return std::ceil(1e6 / ifBandwidth) + 2 * traces;
+}
+
+// Microseconds per point at an IF bandwidth, times the ports a corrected sweep measures while
+// correction is on (the SweepSpeedTest rule).
 static double microsecondsPerPoint(const Channel& ch, double ifBandwidth) {
-  double us = std::ceil(1e6 / ifBandwidth) + 2.0 * ch.measurements.size();
+  double us = uncorrectedMicroseconds(ifBandwidth, ch.measurements.size());
   return ch.correction ? us * ch.calSweepPorts : us;
 }
 

@@ -2,7 +2,6 @@
 // sweeps.cpp: names, measurement definitions, stimulus and segments, source power, sweeps, saved
 // channel states and the data fetches.
 #include <algorithm>
-#include <cmath>
 #include <initializer_list>
 
 #include "vna.h"
@@ -320,7 +319,7 @@ API int CSharp_SweepSpeedTest(unsigned vi, double start, double stop, unsigned i
   bool full = calType == VAL_RENDALOR_VNA_CALIBRATION_TYPE_FULLTWOPORT ||
               calType == VAL_RENDALOR_VNA_CALIBRATION_TYPE_FULLTHREEPORT ||
               calType == VAL_RENDALOR_VNA_CALIBRATION_TYPE_FULLFOURPORT;
-  *uncorrected = static_cast<unsigned>(std::ceil(1e6 / ifBandwidth)) + 2 * traces;
+  *uncorrected = static_cast<unsigned>(uncorrectedMicroseconds(ifBandwidth, traces));
   *corrected = *uncorrected * (full ? ports : 1);
   return SUCCESS;
 }

@@ -399,6 +399,8 @@ bool inRange(const Session& s, double v, double low, double high);  // always tr
 int setStartStop(Session& s, Channel& ch, double start, double stop);  // checked against 10 MHz..20 GHz
 void stimulus(const Channel& ch, std::vector<double>& x, std::vector<double>& f);
 int stimulusCount(const Channel& ch);
+// Microseconds per point, uncorrected: ceil(1e6 / IF bandwidth) + 2 per trace.
+double uncorrectedMicroseconds(double ifBandwidth, double traces);
 double sweepMicroseconds(const Channel& ch);  // points x microseconds per point
 void sweep(Channel& ch);  // takes new data for every measurement
 void prepareRead(Session& s, Channel& ch);    // sweeps first while the trigger mode is CONTINUOUS
