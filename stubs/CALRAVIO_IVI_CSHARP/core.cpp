@@ -176,7 +176,11 @@ void sweep(Channel& ch) {
   stimulus(ch, ch.lastX, ch.lastF);
   ch.sweepPending = false;
   if (ch.averaging && ch.averagingCount < ch.averagingFactor) ch.averagingCount++;
-  for (Measurement& m : ch.measurements) limitsAfterSweep(ch, m);
+  for (Measurement& m : ch.measurements) {
+    m.data.resize(ch.lastF.size());
+    for (size_t i = 0; i < m.data.size(); i++) m.data[i] = response(m, ch.lastF[i]);
+    limitsAfterSweep(ch, m);
+  }
 }
 
 void prepareRead(Session& s, Channel& ch) {
@@ -273,10 +277,8 @@ cd response(const Measurement& m, double f) {
   }
 }
 
-std::vector<cd> traceComplex(const Channel& ch, const Measurement& m) {
-  std::vector<cd> data(ch.lastF.size());
-  for (size_t i = 0; i < data.size(); i++) data[i] = response(m, ch.lastF[i]);
-  return data;
+const std::vector<cd>& traceComplex(const Measurement& m) {
+  return m.data;
 }
 
 // ---- Formats ----
@@ -312,7 +314,7 @@ int valuesPerPoint(int format) {
 void traceFormatted(const Channel& ch, const Measurement& m, std::vector<double>& first,
                     std::vector<double>& second) {
   const double pi = std::acos(-1.0);
-  std::vector<cd> data = traceComplex(ch, m);
+  const std::vector<cd>& data = traceComplex(m);
   size_t n = data.size();
   first.assign(n, 0);
   second.assign(valuesPerPoint(m.format) == 2 ? n : 0, 0);

@@ -176,7 +176,7 @@ static std::string number(double v) {
 static int statistics(unsigned vi, const char* sel, unsigned mk, unsigned short headings, char* report, bool notch) {
   writeText(report, TEXT_MAX, "");
   MARKER(vi, sel, mk);
-  if (!(notch ? m->markers.notchOn : m->markers.bandwidthOn)) return ERROR_INSTRUMENT_STATUS;
+  if (!(notch ? ch->notchSearchOn : ch->bandwidthSearchOn)) return ERROR_INSTRUMENT_STATUS;
   std::vector<double> w, second;
   if (!trace(*s, *ch, *m, w, second)) return ERROR_INSTRUMENT_STATUS;
   const BandSearch& b = notch ? mr.notch : mr.bandwidth;
@@ -217,22 +217,22 @@ API int CSharp_GetMarkerSearchNotchStatistics(unsigned vi, const char* sel, unsi
   return statistics(vi, sel, mk, headings, report, true);
 }
 
-// The per-measurement on/off flag of a search.
+// The on/off flag of a search: it takes a channel and holds for each of its measurements.
 #define SEARCH_ON(Name, flag) \
   API int CSharp_SetMarkerSearch##Name##OnOff(unsigned vi, const char* sel, unsigned short on) { \
     SESSION(vi); \
-    MEASUREMENT(sel); \
-    m->markers.flag = on != 0; \
+    CHANNEL(sel); \
+    ch->flag = on != 0; \
     return SUCCESS; \
   } \
   API int CSharp_GetMarkerSearch##Name##OnOff(unsigned vi, const char* sel, unsigned short* on) { \
     SESSION(vi); \
-    MEASUREMENT(sel); \
-    *on = m->markers.flag; \
+    CHANNEL(sel); \
+    *on = ch->flag; \
     return SUCCESS; \
   }
-SEARCH_ON(Bandwidth, bandwidthOn)
-SEARCH_ON(Notch, notchOn)
+SEARCH_ON(Bandwidth, bandwidthSearchOn)
+SEARCH_ON(Notch, notchSearchOn)
 
 // Set and Get of one per-marker setting of a search; valid: the test a new value must pass.
 #define SETTING(Name, search, field, T, valid) \

@@ -30,6 +30,5 @@ struct Marker {
 
 struct MarkerState {
   Marker markers[MARKERS];
-  bool bandwidthOn = false, notchOn = false;  // one flag each per measurement
   double bandedStart[BANDED_RANGES][DOMAINS] = {}, bandedStop[BANDED_RANGES][DOMAINS] = {};
 };

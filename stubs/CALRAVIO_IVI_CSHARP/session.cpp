@@ -329,7 +329,10 @@ static int write(Session& s, Channel* ch, Measurement* m, int id, const Value& v
       ch->averaging = on;
       ch->averagingCount = 0;
       break;
-    case ATTR_CHANNEL_AVERAGING_FACTOR: ch->averagingFactor = v.i; break;
+    case ATTR_CHANNEL_AVERAGING_FACTOR:
+      ch->averagingFactor = v.i;
+      ch->averagingCount = std::min<long long>(ch->averagingCount, v.i);  // the count stays at most the factor
+      break;
     case ATTR_CHANNEL_AVERAGING_TYPE: ch->averagingType = v.i; break;
     case ATTR_CHANNEL_CORRECTION:
       if (on && !ch->calCompleted) return ERROR_INSTRUMENT_STATUS;
@@ -341,7 +344,9 @@ static int write(Session& s, Channel* ch, Measurement* m, int id, const Value& v
     case ATTR_CHANNEL_SWEEP_TYPE: ch->sweepType = v.i; break;
     case ATTR_CHANNEL_TRIGGER_MODE:
       ch->triggerMode = v.i;
-      if (v.i == VAL_TRIGGER_MODE_SINGLE_SWEEP_AND_HOLD) sweep(*ch);  // one sweep, then hold
+      // One sweep, then hold; an external trigger never comes, so then none.
+      if (v.i == VAL_TRIGGER_MODE_SINGLE_SWEEP_AND_HOLD && s.triggerSource != VAL_RENDALOR_VNA_TRIGGER_SOURCE_EXTERNAL)
+        sweep(*ch);
       break;
     case ATTR_CHANNEL_SPUR_REDUCTION: ch->spurReduction = on; break;
     case ATTR_CHANNEL_STIMULUSRANGE_START: return setStartStop(s, *ch, v.d, ch->stop);

@@ -169,8 +169,9 @@ API int CSharp_GetTimeDomainRangeDCTerm(unsigned vi, const char* sel, unsigned* 
     default: {
       prepareRead(*s, *ch);
       const std::vector<double>& f = ch->lastF;
+      const std::vector<cd>& data = traceComplex(*m);
       auto lowest = std::min_element(f.begin(), f.end());
-      *reflection = f.empty() ? 0 : response(*m, *lowest).real();
+      *reflection = data.empty() ? 0 : data[lowest - f.begin()].real();
     }
   }
   return SUCCESS;
@@ -234,15 +235,15 @@ API int CSharp_GetTimeDomainDistanceValues(unsigned vi, const char* sel, int siz
 
 // |h(t)| at each time of the range, h(t) the mean of s(f) e^(j 2 pi f t) over the last sweep; STEP
 // sums the impulse values up to each time. With the gate ON, values outside the gate are 0
-// (inside it with notch).
+// (inside it with notch). None for a measurement without data.
 API int CSharp_GetTimeDomainGateValues(unsigned vi, const char* sel, int size, float* data, int* count) {
   SESSION(vi);
   MEASUREMENT(sel);
   prepareRead(*s, *ch);
   const TimeDomainState& td = m->timeDomain;
   const double pi = std::acos(-1.0);
-  std::vector<cd> sf = traceComplex(*ch, *m);
-  std::vector<double> t = times(*ch, td), v(t.size());
+  const std::vector<cd>& sf = traceComplex(*m);
+  std::vector<double> t = sf.empty() ? std::vector<double>() : times(*ch, td), v(t.size());
   double sum = 0;
   for (size_t i = 0; i < t.size(); i++) {
     cd h = 0;

@@ -330,6 +330,7 @@ struct Measurement {
   LimitState limits;
   RippleState ripple;
   TimeDomainState timeDomain;
+  std::vector<cd> data;  // the complex values of its channel's last sweep (none if created since)
 };
 
 struct Segment {
@@ -358,6 +359,7 @@ struct Channel {
   bool calCompleted = false;  // a calibration was completed, so correction may be switched on
   int calSweepPorts = 1;      // ports a corrected sweep measures per point
   PortState ports;
+  bool bandwidthSearchOn = false, notchSearchOn = false;  // the marker search flags, per channel
 };
 
 struct Session {
@@ -402,13 +404,13 @@ int stimulusCount(const Channel& ch);
 // Microseconds per point, uncorrected: ceil(1e6 / IF bandwidth) + 2 per trace.
 double uncorrectedMicroseconds(double ifBandwidth, double traces);
 double sweepMicroseconds(const Channel& ch);  // points x microseconds per point
-void sweep(Channel& ch);  // takes new data for every measurement
+void sweep(Channel& ch);  // takes and keeps new data for every measurement
 void prepareRead(Session& s, Channel& ch);    // sweeps first while the trigger mode is CONTINUOUS
 
 // The device under test and the measurement data of the last sweep.
 cd deviceS(int i, int j, double f);
 cd response(const Measurement& m, double f);
-std::vector<cd> traceComplex(const Channel& ch, const Measurement& m);
+const std::vector<cd>& traceComplex(const Measurement& m);  // the data kept at the last sweep
 int valuesPerPoint(int format);
 bool validFormat(int format);
 // The formatted trace of the last sweep: first and (two-value formats) second values per point.

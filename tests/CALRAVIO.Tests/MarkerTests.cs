@@ -121,7 +121,7 @@ public class MarkerTests {
     Open.Ok(CALRAVIO.ChannelMeasurementCreate(vi, "CH1", 2, 1));
     Sweep(vi, 1e9, 3e9, 2001);
     Open.Ok(CALRAVIO.SetMarkerSearch(vi, S21, 1, 1e9, 3e9, Max));
-    Open.Ok(CALRAVIO.SetMarkerSearchBandwidthOnOff(vi, S21, 1));
+    Open.Ok(CALRAVIO.SetMarkerSearchBandwidthOnOff(vi, "CH1", 1));
     Open.Ok(CALRAVIO.GetMarkerSearchBandwidthStatistics(vi, S21, 1, true, out string headed));
     Open.Ok(CALRAVIO.GetMarkerSearchBandwidthStatistics(vi, S21, 1, false, out string plain));
     // The defined value is -3 by default: the band 3 dB below the peak (0 dB at 2 GHz).
@@ -146,7 +146,7 @@ public class MarkerTests {
     const string S21 = "CH1:MEAS2";
     Open.Ok(CALRAVIO.ChannelMeasurementCreate(vi, "CH1", 2, 1));
     Sweep(vi, 1e9, 3e9, 2001);
-    Open.Ok(CALRAVIO.SetMarkerSearchBandwidthOnOff(vi, S21, 1));
+    Open.Ok(CALRAVIO.SetMarkerSearchBandwidthOnOff(vi, "CH1", 1));
     Open.Ok(CALRAVIO.SetMarkerFrequency(vi, S21, 2, 1.2e9));
     Open.Ok(CALRAVIO.SetMarkerSearchBandwidthReferenceType(vi, S21, 2, (uint)CALRAVIO.VAL_RENDALOR_VNA_BANDWIDTH_NOTCH_REFERENCE_TYPE_REFERENCE_VAL));
     Open.Ok(CALRAVIO.SetMarkerSearchBandwidthReferenceValue(vi, S21, 2, -1));
@@ -165,7 +165,7 @@ public class MarkerTests {
     uint vi = o.Vi;
     Sweep(vi, 1.995e9, 2.005e9, 1001);
     Open.Ok(CALRAVIO.SetMarkerSearch(vi, M1, 1, 1.995e9, 2.005e9, Min));
-    Open.Ok(CALRAVIO.SetMarkerSearchNotchOnOff(vi, M1, 1));
+    Open.Ok(CALRAVIO.SetMarkerSearchNotchOnOff(vi, "CH1", 1));
     Open.Ok(CALRAVIO.GetMarkerSearchNotchStatistics(vi, M1, 1, true, out string report));
     // The notch mirrors the bandwidth: the band within 3 dB above the minimum (-40 dB at 2 GHz).
     double loss = Db(R(0));
@@ -216,13 +216,14 @@ public class MarkerTests {
     Open.Ok(CALRAVIO.GetMarkerFrequency(vi, M1, 1, out double f));
     Assert.Equal(2e9, f);
 
-    // Statistics need their own search on (one flag per measurement each).
-    Open.Ok(CALRAVIO.SetMarkerSearchNotchOnOff(vi, M1, 1));
+    // Statistics need their own search on (one flag per channel each, set on the channel).
+    Assert.Equal(CALRAVIO.ERROR_INVALID_NUMBER_OF_LEVELS_IN_SELECTOR, CALRAVIO.SetMarkerSearchNotchOnOff(vi, M1, 1));
+    Open.Ok(CALRAVIO.SetMarkerSearchNotchOnOff(vi, "CH1", 1));
     Open.Ok(CALRAVIO.GetMarkerSearchNotchStatistics(vi, M1, 1, false, out string report));
     Assert.NotEmpty(report);
     Assert.Equal(CALRAVIO.ERROR_INSTRUMENT_STATUS, CALRAVIO.GetMarkerSearchBandwidthStatistics(vi, M1, 1, false, out report));
     Assert.Empty(report);
-    Open.Ok(CALRAVIO.SetMarkerSearchNotchOnOff(vi, M1, 0));
+    Open.Ok(CALRAVIO.SetMarkerSearchNotchOnOff(vi, "CH1", 0));
     Assert.Equal(CALRAVIO.ERROR_INSTRUMENT_STATUS, CALRAVIO.GetMarkerSearchNotchStatistics(vi, M1, 1, false, out report));
     Assert.Empty(report);
   }

@@ -181,6 +181,13 @@ public class SweepTests {
     Open.Ok(ChannelTriggerSweep(vi, "CH1", 4));
     Assert.Equal(next, X(vi));
 
+    // Held data is what was measured: a redefined measurement keeps it, a new one has none.
+    Complex[] held = Data(vi, "CH1:MEAS1");
+    Open.Ok(ChannelMeasurementSetSParameter(vi, "CH1:MEAS1", 2, 1));
+    Open.Ok(ChannelMeasurementCreate(vi, "CH1", 2, 1));
+    Assert.Equal(held, Data(vi, "CH1:MEAS1"));
+    Assert.Empty(Data(vi, "CH1:MEAS2"));
+
     Open.Ok(ChannelStimulusRangeConfigureStartStop(vi, "CH1", 1e9, 3e9));
     Open.Ok(ChannelAsynchronousTriggerSweep(vi, "CH1"));
     Assert.Equal(next, X(vi));
@@ -188,12 +195,16 @@ public class SweepTests {
     Assert.Equal(next, X(vi));
     Open.Ok(SystemWaitForOperationComplete(vi, 4));
     Assert.Equal(F, X(vi));
+    Assert.Equal(3, Data(vi, "CH1:MEAS2").Length);
 
     // An external trigger never comes.
     Open.Ok(SetAttributeViInt32(vi, "", (uint)ATTR_TRIGGER_SOURCE, VAL_RENDALOR_VNA_TRIGGER_SOURCE_EXTERNAL));
     Assert.Equal(ERROR_MAX_TIME_EXCEEDED, ChannelTriggerSweep(vi, "CH1", 60000));
     Open.Ok(ChannelAsynchronousTriggerSweep(vi, "CH1"));
     Assert.Equal(ERROR_MAX_TIME_EXCEEDED, SystemWaitForOperationComplete(vi, 60000));
+    Open.Ok(ChannelStimulusRangeConfigureStartStop(vi, "CH1", 2e9, 4e9));
+    Open.Ok(SetAttributeViInt32(vi, "CH1", (uint)ATTR_CHANNEL_TRIGGER_MODE, VAL_TRIGGER_MODE_SINGLE_SWEEP_AND_HOLD));
+    Assert.Equal(F, X(vi));
     Open.Ok(SetAttributeViInt32(vi, "", (uint)ATTR_TRIGGER_SOURCE, VAL_RENDALOR_VNA_TRIGGER_SOURCE_INTERNAL));
 
     // Averaging counts the sweeps since it was switched on, up to the factor.
@@ -205,6 +216,9 @@ public class SweepTests {
       Open.Ok(GetAttributeViInt64(vi, "CH1", (uint)ATTR_CHANNEL_AVERAGING_COUNT, out count));
       Assert.Equal(expected, count);
     }
+    Open.Ok(SetAttributeViInt32(vi, "CH1", (uint)ATTR_CHANNEL_AVERAGING_FACTOR, 2));
+    Open.Ok(GetAttributeViInt64(vi, "CH1", (uint)ATTR_CHANNEL_AVERAGING_COUNT, out count));
+    Assert.Equal(2, count);
   }
 
   [Fact]
