@@ -277,10 +277,6 @@ cd response(const Measurement& m, double f) {
   }
 }
 
-const std::vector<cd>& traceComplex(const Measurement& m) {
-  return m.data;
-}
-
 // ---- Formats ----
 
 bool validFormat(int format) {
@@ -314,7 +310,7 @@ int valuesPerPoint(int format) {
 void traceFormatted(const Channel& ch, const Measurement& m, std::vector<double>& first,
                     std::vector<double>& second) {
   const double pi = std::acos(-1.0);
-  const std::vector<cd>& data = traceComplex(m);
+  const std::vector<cd>& data = m.data;
   size_t n = data.size();
   first.assign(n, 0);
   second.assign(valuesPerPoint(m.format) == 2 ? n : 0, 0);

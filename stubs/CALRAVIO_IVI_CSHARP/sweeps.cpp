@@ -372,7 +372,7 @@ API int CSharp_ChannelMeasurementFetchComplex(unsigned vi, const char* sel, int 
   MEASUREMENT(sel);
   prepareRead(*s, *ch);
   std::vector<double> re, im;
-  for (cd v : traceComplex(*m)) {
+  for (cd v : m->data) {
     re.push_back(v.real());
     im.push_back(v.imag());
   }

@@ -169,9 +169,8 @@ API int CSharp_GetTimeDomainRangeDCTerm(unsigned vi, const char* sel, unsigned* 
     default: {
       prepareRead(*s, *ch);
       const std::vector<double>& f = ch->lastF;
-      const std::vector<cd>& data = traceComplex(*m);
       auto lowest = std::min_element(f.begin(), f.end());
-      *reflection = data.empty() ? 0 : data[lowest - f.begin()].real();
+      *reflection = m->data.empty() ? 0 : m->data[lowest - f.begin()].real();
     }
   }
   return SUCCESS;
@@ -242,7 +241,7 @@ API int CSharp_GetTimeDomainGateValues(unsigned vi, const char* sel, int size, f
   prepareRead(*s, *ch);
   const TimeDomainState& td = m->timeDomain;
   const double pi = std::acos(-1.0);
-  const std::vector<cd>& sf = traceComplex(*m);
+  const std::vector<cd>& sf = m->data;
   std::vector<double> t = sf.empty() ? std::vector<double>() : times(*ch, td), v(t.size());
   double sum = 0;
   for (size_t i = 0; i < t.size(); i++) {

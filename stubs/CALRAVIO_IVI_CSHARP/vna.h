@@ -410,7 +410,6 @@ void prepareRead(Session& s, Channel& ch);    // sweeps first while the trigger 
 // The device under test and the measurement data of the last sweep.
 cd deviceS(int i, int j, double f);
 cd response(const Measurement& m, double f);
-const std::vector<cd>& traceComplex(const Measurement& m);  // the data kept at the last sweep
 int valuesPerPoint(int format);
 bool validFormat(int format);
 // The formatted trace of the last sweep: first and (two-value formats) second values per point.
