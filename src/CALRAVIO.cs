@@ -1858,20 +1858,19 @@ public class CALRAVIO {
   /// text.
   /// </summary>
   public static void sbyte_to_string(sbyte[] input, out string output) {
-    // Each element becomes one char taken from its numeric value. For example, the elements 79,
-    // 75, 0 give "OK". The 1024 passed to StringBuilder is only a starting capacity, and the
-    // builder grows for longer text.
+    // The bytes before the zero are decoded the way string arguments are marshalled to the driver
+    // (UTF-8, or the ANSI code page on Windows), so text comes back as it went in. For example, the
+    // elements 79, 75, 0 give "OK".
     int i = 0;
-    System.Text.StringBuilder position = new System.Text.StringBuilder(1024);
 
     // If the driver leaves element 0 at zero, the result is an empty string, not null.
     while(input[i] != 0 ) {
-      // Append returns the same builder, so the reassignment keeps the same object.
-      position = position.Append((char)input[i]);
       i++;
     }
 
-    output = position.ToString();
+    System.Runtime.InteropServices.GCHandle pinned = System.Runtime.InteropServices.GCHandle.Alloc(input, System.Runtime.InteropServices.GCHandleType.Pinned);
+    output = System.Runtime.InteropServices.Marshal.PtrToStringAnsi(pinned.AddrOfPinnedObject(), i);
+    pinned.Free();
   }
 
   /// <summary>

@@ -299,6 +299,9 @@ public class CalibrationTests {
     Assert.Equal("port1.cal", name);
     Open.Ok(CALRAVIO.GetHybridCalFile(vi, "CH1", 2, 4, out name));
     Assert.Equal("por", name);  // cut to the buffer, terminator included
+    Open.Ok(CALRAVIO.SetHybridCalFile(vi, "CH1", 2, "Messung_ä.cal"));
+    Open.Ok(CALRAVIO.GetHybridCalFile(vi, "CH1", 2, 64, out name));
+    Assert.Equal("Messung_ä.cal", name);  // non-ASCII text comes back as it went in
     Open.Ok(CALRAVIO.GetHybridCalFile(vi, "CH1", 3, 64, out name));
     Assert.Equal("", name);
     Assert.Equal(Invalid, CALRAVIO.SetHybridCalFile(vi, "CH1", 5, "x.cal"));
