@@ -460,16 +460,14 @@ public class CALRAVIO {
   }
 
   public static int revision_query(uint Vi, out sbyte DriverRev, out sbyte InstrRev) {
-    int retVal = 0;
-    DriverRev = (sbyte)0;
-    InstrRev = (sbyte)0;
-    return retVal;
+    DriverRev = 0;
+    InstrRev = 0;
+    return 0;
   }
 
   public static int error_message(uint Vi, int ErrorCode, out sbyte ErrorMessage, int ErrorMessageLength) {
-    int retVal = 0;
-    ErrorMessage = (sbyte)0;
-    return retVal;
+    ErrorMessage = 0;
+    return 0;
   }
 
   public static int reset(uint Vi) {
@@ -481,10 +479,9 @@ public class CALRAVIO {
   }
 
   public static int self_test(uint Vi, out short TestResult, out sbyte TestMessage) {
-    int retVal = 0;
-    TestResult = (short)0;
-    TestMessage = (sbyte)0;
-    return retVal;
+    TestResult = 0;
+    TestMessage = 0;
+    return 0;
   }
 
   /// <summary>
@@ -527,12 +524,8 @@ public class CALRAVIO {
   }
 
   public static int GetAttributeViString(uint Vi, string RepCapIdentifier, uint AttributeID, int AttributeValueBufferSize, out sbyte AttributeValue) {
-    int retVal = 0;
-    RepCapIdentifier = "";
-    AttributeID = (uint)0;
-    AttributeValueBufferSize = 0;
-    AttributeValue = (sbyte)0;
-    return retVal;
+    AttributeValue = 0;
+    return 0;
   }
 
   public static int SetAttributeViInt32(uint Vi, string RepCapIdentifier, uint AttributeID, int AttributeValue) {
@@ -592,9 +585,8 @@ public class CALRAVIO {
   }
 
   public static int GetChannelName(uint Vi, int Index, int NameBufferSize, out sbyte Name) {
-    int retVal = 0;
-    Name = (sbyte)0;
-    return retVal;
+    Name = 0;
+    return 0;
   }
 
   /// <summary>
@@ -729,9 +721,8 @@ public class CALRAVIO {
   }
 
   public static int GetChannelMeasurementName(uint Vi, string Channel, int Index, int NameBufferSize, out sbyte Name) {
-    int retVal = 0;
-    Name = (sbyte)0;
-    return retVal;
+    Name = 0;
+    return 0;
   }
 
   /// <summary>
@@ -1121,12 +1112,8 @@ public class CALRAVIO {
   }
 
   public static int GetMarkerSearchBandwidthStatistics(uint Vi, string RepCapIdentifier, uint markerNum, ushort displayHeadings, out sbyte statusReport) {
-    int retVal = 0;
-    RepCapIdentifier = "";
-    markerNum = (uint)0;
-    displayHeadings = (ushort)0;
-    statusReport = (sbyte)0;
-    return retVal;
+    statusReport = 0;
+    return 0;
   }
 
   /// <summary>
@@ -1200,12 +1187,8 @@ public class CALRAVIO {
   }
 
   public static int GetMarkerSearchNotchStatistics(uint Vi, string RepCapIdentifier, uint markerNum, ushort displayHeadings, out sbyte statusReport) {
-    int retVal = 0;
-    RepCapIdentifier = "";
-    markerNum = (uint)0;
-    displayHeadings = (ushort)0;
-    statusReport = (sbyte)0;
-    return retVal;
+    statusReport = 0;
+    return 0;
   }
 
   /// <summary>
@@ -1813,9 +1796,8 @@ public class CALRAVIO {
   }
 
   public static int M131GetConfigInfo(uint Vi, out sbyte info) {
-    int retVal = 0;
-    info = (sbyte)0;
-    return retVal;
+    info = 0;
+    return 0;
   }
 
   /// <summary>
@@ -1826,9 +1808,8 @@ public class CALRAVIO {
   }
 
   public static int M131GetConfigMaster(uint Vi, out sbyte externalSerialNum) {
-    int retVal = 0;
-    externalSerialNum = (sbyte)0;
-    return retVal;
+    externalSerialNum = 0;
+    return 0;
   }
 
   /// <summary>
@@ -1846,9 +1827,8 @@ public class CALRAVIO {
   }
 
   public static int M131DefinePortValidate(uint Vi, out sbyte report) {
-    int retVal = 0;
-    report = (sbyte)0;
-    return retVal;
+    report = 0;
+    return 0;
   }
 
   /// <summary>
