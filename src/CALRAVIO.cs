@@ -1996,14 +1996,13 @@ public class CALRAVIO {
   }
 
   /// <summary>
-  /// Allocates the buffer and hands the driver the literal 1024, which equals the array length. If
-  /// one of the two changes, the other must change with it.
+  /// Allocates a 1024-element buffer and hands the driver its length.
   /// </summary>
   public static int GetAttributeViString(uint Vi, string RepCapIdentifier, uint AttributeID, int AttributeValueBufferSize, out string AttributeValue) {
     sbyte[] AttributeValue_strout = new sbyte[1024];
     // The string is built from the array whatever retVal says, so check retVal before using
     // AttributeValue.
-    int retVal = ANVNAPINVOKE.GetAttributeViString(Vi, RepCapIdentifier, AttributeID, 1024, AttributeValue_strout);
+    int retVal = ANVNAPINVOKE.GetAttributeViString(Vi, RepCapIdentifier, AttributeID, AttributeValue_strout.Length, AttributeValue_strout);
     sbyte_to_string(AttributeValue_strout, out AttributeValue);
     return retVal;
   }
